@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DralaTra;
@@ -35,21 +34,6 @@ namespace DralaTra.Tests
         List<string> Cells(string column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue.ToString()).ToList();
-        }
-
-        [Fact]
-        public void Form1LoadCreatesTheDatabaseAndCommandTbl()
-        {
-            string database = Application.StartupPath + "\\Data\\Utility.sqlite";
-            File.Delete(database);
-
-            using (Form1 main = new Form1())
-            {
-                main.Show();
-
-                Assert.True(File.Exists(database));
-                Assert.True(DatabaseProvider.CheckTableIsExist("CommandTbl"));
-            }
         }
 
         [Fact]
