@@ -167,7 +167,8 @@ namespace DralaTra
 
                         if (dt == null)
                         {
-                           
+                            isfail = true;
+                            dgmsgcol = "command not found";
                             updateGridCallback?.Invoke(portName, "dgstatus", "unknown");
                             updateGridCallback?.Invoke(portName, "dgmsgcol", "command not found");
                             break;
@@ -246,10 +247,9 @@ namespace DralaTra
                                 // never fail the run.
                                 if (!string.IsNullOrWhiteSpace(dt.Rows[i]["SuccessResponse"].ToString()))
                                 {
-                                    // The check passes when the received text occurs inside the
-                                    // lowercased expected text; an empty reply is always contained
-                                    // and therefore always passes.
-                                    if (!dt.Rows[i]["SuccessResponse"].ToString().ToLower().Contains(response))
+                                    // The check passes when the received text contains the
+                                    // expected text, case ignored; an empty reply fails.
+                                    if (!response.ToLower().Contains(dt.Rows[i]["SuccessResponse"].ToString().ToLower()))
                                     {
                                         updateGridCallback?.Invoke(portName, "dgstatus", "fail");
                                         updateGridCallback?.Invoke(portName, "dgmsgcol", "response not match :- " + response);
@@ -283,6 +283,8 @@ namespace DralaTra
 
                         if (string.IsNullOrWhiteSpace(serialNumber))
                         {
+                            isfail = true;
+                            dgmsgcol = "serial number not found";
                             updateGridCallback?.Invoke(portName, "dgmsgcol", "serial number not found");
                             updateGridCallback?.Invoke(portName, "dgstatus", "fail");
                             break;
@@ -307,9 +309,8 @@ namespace DralaTra
                     
                 }
 
-                // A break for a missing command list, a missing serial number or a response
-                // mismatch leaves isfail false, so the final status here is pass and overwrites
-                // the fail set earlier.
+                // A break for a missing command list or a missing serial number sets isfail, so
+                // the final status here repeats that fail.
                 if (!isfail)
                 {
                     updateGridCallback?.Invoke(portName, "dgstatus", "pass");

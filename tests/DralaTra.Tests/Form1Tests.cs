@@ -117,6 +117,34 @@ namespace DralaTra.Tests
         }
 
         [Fact]
+        public void ReplyCheckIgnoresCaseAndFailsAnEmptyReply()
+        {
+            DatabaseProvider.CommandTblInsert("OK", 1000, 0, "false", "OK");
+            Open("--serial SN-0042 OK=OK ping=");
+
+            Run("1", "0");
+            Assert.Equal("pass", Cell("dgstatus"));
+
+            Ui.ClearCommands();
+            DatabaseProvider.CommandTblInsert("ping", 1000, 0, "false", "pong");
+
+            Run("1", "0");
+            Assert.Equal("fail", Cell("dgstatus"));
+            Assert.Equal("response not match :- ", Cell("dgmsgcol"));
+        }
+
+        [Fact]
+        public void DeviceWithoutSerialNumberFails()
+        {
+            Open("");
+
+            Run("1", "0");
+
+            Assert.Equal("fail", Cell("dgstatus"));
+            Assert.Equal("serial number not found", Cell("dgmsgcol"));
+        }
+
+        [Fact]
         public void StopEndsTheRunAndTheNextStartUsesTheOpenPort()
         {
             DatabaseProvider.CommandTblInsert("ping", 1000, 0, "false", "pong");
