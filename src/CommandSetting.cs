@@ -505,7 +505,8 @@ namespace DralaTra
                     }
 
                     int rows = DatabaseProvider.CommandTblUpdate(cmd, interval, priority, defaultchk.Checked.ToString().ToLower(), res, id);
-                    MessageBox.Show("Edit Successfully");
+                    // No row is updated when the command was deleted after its Edit click.
+                    MessageBox.Show(rows > 0 ? "Edit Successfully" : "command not found, nothing edited");
 
                     #endregion
                 }
