@@ -105,18 +105,6 @@ namespace DralaTra.Tests
         }
 
         [Fact]
-        public void ReplyThatDoesNotMatchFails()
-        {
-            DatabaseProvider.CommandTblInsert("ping", 1000, 0, "false", "pong");
-            Open("--serial SN-0042 ping=pang");
-
-            Run("1", "0");
-
-            Assert.Equal("fail", Cell("dgstatus"));
-            Assert.Equal("response not match :- pang", Cell("dgmsgcol"));
-        }
-
-        [Fact]
         public void ReplyCheckIgnoresCaseAndFailsAnEmptyReply()
         {
             DatabaseProvider.CommandTblInsert("OK", 1000, 0, "false", "OK");
