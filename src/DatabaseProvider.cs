@@ -13,7 +13,7 @@ namespace DralaTra
         /// This is the log folder path, with a trailing backslash, that is passed to
         /// LogService.Write.
         /// </summary>
-        static public string file = Application.StartupPath + @"\Log\";
+        static public string logFolder = Application.StartupPath + @"\Log\";
 
         // Create the database
         public static void CreateDatabase()
@@ -28,14 +28,14 @@ namespace DralaTra
         }
 
         // Run a select query
-        public static DataTable Select(string s)
+        public static DataTable Select(string query)
         {
             SQLiteConnection sconn = new SQLiteConnection(connectionString);
             DataTable dt = new DataTable();
 
             try
             {
-                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(s.ToString(), sconn))
+                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, sconn))
                 {
                     sconn.Open();
                     adapter.Fill(dt);
@@ -55,7 +55,7 @@ namespace DralaTra
                     // trace is null the Substring throws, and the empty catch drops it, so a
                     // logging failure never reaches the caller and the method still returns the
                     // empty table.
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }
@@ -96,7 +96,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -144,7 +144,7 @@ namespace DralaTra
                     try
                     {
                         LogService log = new LogService();
-                        log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                        log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
                 }
@@ -162,7 +162,7 @@ namespace DralaTra
 
             try
             {
-                using (SQLiteCommand command_command = new SQLiteCommand("insert into " +
+                using (SQLiteCommand cmd = new SQLiteCommand("insert into " +
                                                                            "CommandTbl (Command,Interval,Priority,IsDefault,SuccessResponse) " +
                                                                                 "values(@Command,@Interval,@Priority,@IsDefault,@SuccessResponse)", sconn))
                 {
@@ -170,13 +170,13 @@ namespace DralaTra
 
                     // Parameters are bound by name, so the order they are added in need not match
                     // the column list.
-                    command_command.Parameters.Add("@Command", DbType.String).Value = command.ToString();
-                    command_command.Parameters.Add("@SuccessResponse", DbType.String).Value = successResponse.ToString();
-                    command_command.Parameters.Add("@Interval", DbType.Int32).Value = interval;
-                    command_command.Parameters.Add("@Priority", DbType.Int32).Value = priority;
-                    command_command.Parameters.Add("@IsDefault", DbType.String).Value = isDefault.ToString();
+                    cmd.Parameters.Add("@Command", DbType.String).Value = command;
+                    cmd.Parameters.Add("@SuccessResponse", DbType.String).Value = successResponse;
+                    cmd.Parameters.Add("@Interval", DbType.Int32).Value = interval;
+                    cmd.Parameters.Add("@Priority", DbType.Int32).Value = priority;
+                    cmd.Parameters.Add("@IsDefault", DbType.String).Value = isDefault;
 
-                    int result = command_command.ExecuteNonQuery();
+                    int result = cmd.ExecuteNonQuery();
 
                     sconn.Close();
 
@@ -190,7 +190,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }
@@ -210,7 +210,7 @@ namespace DralaTra
 
             try
             {
-                using (SQLiteCommand numeric_command = new SQLiteCommand("update " +
+                using (SQLiteCommand cmd = new SQLiteCommand("update " +
                                                                             "CommandTbl " +
                                                                             "set " +
                                                                                "Command = @Command , " +
@@ -224,14 +224,14 @@ namespace DralaTra
 
                     // Every column except Id is overwritten, so the caller must pass the current
                     // values of the fields it is not changing.
-                    numeric_command.Parameters.Add("@Id", DbType.Int32).Value = id;
-                    numeric_command.Parameters.Add("@Command", DbType.String).Value = command.ToString();
-                    numeric_command.Parameters.Add("@SuccessResponse", DbType.String).Value = successResponse.ToString();
-                    numeric_command.Parameters.Add("@IsDefault", DbType.String).Value = isDefault.ToString();
-                    numeric_command.Parameters.Add("@Interval", DbType.Int32).Value = interval;
-                    numeric_command.Parameters.Add("@Priority", DbType.Int32).Value = priority;
+                    cmd.Parameters.Add("@Id", DbType.Int32).Value = id;
+                    cmd.Parameters.Add("@Command", DbType.String).Value = command;
+                    cmd.Parameters.Add("@SuccessResponse", DbType.String).Value = successResponse;
+                    cmd.Parameters.Add("@IsDefault", DbType.String).Value = isDefault;
+                    cmd.Parameters.Add("@Interval", DbType.Int32).Value = interval;
+                    cmd.Parameters.Add("@Priority", DbType.Int32).Value = priority;
 
-                    int result = numeric_command.ExecuteNonQuery();
+                    int result = cmd.ExecuteNonQuery();
 
                     sconn.Close();
 
@@ -245,7 +245,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }
@@ -264,12 +264,12 @@ namespace DralaTra
 
             try
             {
-                using (SQLiteCommand numeric_command = new SQLiteCommand("delete from CommandTbl where Id = @Id", sconn))
+                using (SQLiteCommand cmd = new SQLiteCommand("delete from CommandTbl where Id = @Id", sconn))
                 {
                     sconn.Open();
-                    numeric_command.Parameters.Add("@Id", DbType.Int32).Value = id;
+                    cmd.Parameters.Add("@Id", DbType.Int32).Value = id;
 
-                    int result = numeric_command.ExecuteNonQuery();
+                    int result = cmd.ExecuteNonQuery();
 
                     sconn.Close();
 
@@ -283,7 +283,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }
@@ -316,7 +316,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }
@@ -350,7 +350,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }
@@ -402,7 +402,7 @@ namespace DralaTra
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
             }

@@ -10,7 +10,7 @@ namespace DralaTra
     {
         public static readonly object _lockLog = new object();
 
-        public void Write(string file, string s)
+        public void Write(string file, string text)
         {
             try
             {
@@ -18,7 +18,7 @@ namespace DralaTra
                 // and entries from different ports never interleave.
                 lock (_lockLog)
                 {
-                    System.IO.File.AppendAllText(file + DateTime.Now.Date.ToString("MM-dd-yyyy") + "_Log.txt", s);
+                    System.IO.File.AppendAllText(file + DateTime.Now.Date.ToString("MM-dd-yyyy") + "_Log.txt", text);
                 }
             }
             catch { }
