@@ -160,10 +160,9 @@ namespace DralaTra
 
                         updateGridCallback?.Invoke(portName, "dgstatus", "running");
 
-                        DataTable dt = new DataTable();
                         // The command list is reloaded every cycle, so edits to the table take
                         // effect on the next pass.
-                        dt = DatabaseProvider.CommandTblSelectOrderByPriority();
+                        DataTable dt = DatabaseProvider.CommandTblSelectOrderByPriority();
 
                         if (dt == null)
                         {
@@ -291,7 +290,7 @@ namespace DralaTra
                         }
                      
                     }
-                    catch (ThreadAbortException ex)
+                    catch (ThreadAbortException)
                     {
                         updateGridCallback?.Invoke(portName, "dgstatus", "fail");
                         break;
@@ -323,7 +322,7 @@ namespace DralaTra
                 }
 
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
                 
             }
@@ -353,7 +352,7 @@ namespace DralaTra
                     }
                 }
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
 
             }
@@ -406,7 +405,7 @@ namespace DralaTra
                     }
                 }
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
 
             }
