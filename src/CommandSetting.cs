@@ -40,15 +40,13 @@ namespace DralaTra
         {
             try
             {
-                DataTable dt = new DataTable();
-
-                dt = DatabaseProvider.CommandTblSelect();
+                DataTable dt = DatabaseProvider.CommandTblSelect();
 
                 dataGridView1.DataSource = dt;
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -56,15 +54,13 @@ namespace DralaTra
         {
             try
             {
-                DataTable dt = new DataTable();
-
-                dt = DatabaseProvider.CommandTblSearch(search);
+                DataTable dt = DatabaseProvider.CommandTblSearch(search);
 
                 dataGridView1.DataSource = dt;
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -137,9 +133,9 @@ namespace DralaTra
 
                 LoadData();
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -152,9 +148,9 @@ namespace DralaTra
                 EnableControl();
                 queryMode = "new";
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -171,9 +167,9 @@ namespace DralaTra
 
                 LoadData();
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -364,14 +360,14 @@ namespace DralaTra
 
                 // TryParse also rejects values outside the int range. For example, "99999999999"
                 // shows the message and nothing is saved.
-                if (!int.TryParse(intervaltxt.Text.ToString(), out interval))
+                if (!int.TryParse(intervaltxt.Text, out interval))
                 {
                     MessageBox.Show("invalid interval value");
                     intervaltxt.Focus();
                     return;
                 }
 
-                if (!int.TryParse(prioritytxt.Text.ToString(), out priority))
+                if (!int.TryParse(prioritytxt.Text, out priority))
                 {
                     MessageBox.Show("invalid priority value");
                     prioritytxt.Focus();
@@ -427,8 +423,8 @@ namespace DralaTra
                     {
                         #region Custom Command
 
-                        cmd = commandtxt.Text.ToString();
-                        res = responsetxt.Text.ToString();
+                        cmd = commandtxt.Text;
+                        res = responsetxt.Text;
 
                         #endregion
                     }
@@ -448,7 +444,7 @@ namespace DralaTra
 
                     // idtxt is read-only and filled only by an Edit click, so a failed parse means
                     // no row was picked.
-                    if (!int.TryParse(idtxt.Text.ToString(), out id))
+                    if (!int.TryParse(idtxt.Text, out id))
                     {
                         MessageBox.Show("invalid id value click again in edit");
                         return;
@@ -498,8 +494,8 @@ namespace DralaTra
                     {
                         #region Custom Command
 
-                        cmd = commandtxt.Text.ToString();
-                        res = responsetxt.Text.ToString();
+                        cmd = commandtxt.Text;
+                        res = responsetxt.Text;
 
                         #endregion
                     }
@@ -525,9 +521,9 @@ namespace DralaTra
 
                 LoadData();
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -536,13 +532,13 @@ namespace DralaTra
             try
             {
                 // Blank or whitespace-only searches are refused. Use Refresh to list all rows.
-                if (!string.IsNullOrWhiteSpace(searchtxt.Text.ToString()))
+                if (!string.IsNullOrWhiteSpace(searchtxt.Text))
                 {
                     ResetControl();
                     DisableControl();
                     queryMode = "";
 
-                    SearchData(searchtxt.Text.ToString());
+                    SearchData(searchtxt.Text);
                 }
                 else
                 {
@@ -550,9 +546,9 @@ namespace DralaTra
                     searchtxt.Focus();
                 }
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -57,9 +57,9 @@ namespace DralaTra
 
                 LoadPorts();
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -121,9 +121,9 @@ namespace DralaTra
                 StopAll();
                 LoadPorts();
             }
-            catch (Exception ch)
+            catch (Exception ex)
             {
-                MessageBox.Show(ch.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -143,14 +143,14 @@ namespace DralaTra
             int cycle = 0;
             int cycleWaitTime = 0;
 
-            if (!int.TryParse(cycletxt.Text.ToString(), out cycle))
+            if (!int.TryParse(cycletxt.Text, out cycle))
             {
                 MessageBox.Show("invalid cycle value");
                 cycletxt.Focus();
                 return;
             }
 
-            if (!int.TryParse(cyclewaittxt.Text.ToString(), out cycleWaitTime))
+            if (!int.TryParse(cyclewaittxt.Text, out cycleWaitTime))
             {
                 MessageBox.Show("invalid cycle wait time value");
                 cyclewaittxt.Focus();
@@ -163,9 +163,9 @@ namespace DralaTra
                 {
                     workers[row.Cells["dgportcol"].Value.ToString()].Start(cycle, cycleWaitTime);
                 }
-                catch (Exception ch)
+                catch (Exception ex)
                 {
-                    row.Cells["dgmsgcol"].Value = ch.Message;
+                    row.Cells["dgmsgcol"].Value = ex.Message;
                 }
             }
         }
