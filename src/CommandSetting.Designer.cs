@@ -24,7 +24,7 @@ namespace DralaTra
             this.refreshtsbtn = new System.Windows.Forms.ToolStripButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.executeallbtn = new System.Windows.Forms.Button();
+            this.savebtn = new System.Windows.Forms.Button();
             this.qrrbtn = new System.Windows.Forms.RadioButton();
             this.welcomerbtn = new System.Windows.Forms.RadioButton();
             this.pendingrbtn = new System.Windows.Forms.RadioButton();
@@ -91,7 +91,7 @@ namespace DralaTra
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.label5);
-            this.groupBox1.Controls.Add(this.executeallbtn);
+            this.groupBox1.Controls.Add(this.savebtn);
             this.groupBox1.Controls.Add(this.qrrbtn);
             this.groupBox1.Controls.Add(this.welcomerbtn);
             this.groupBox1.Controls.Add(this.pendingrbtn);
@@ -125,17 +125,17 @@ namespace DralaTra
             this.label5.TabIndex = 42;
             this.label5.Text = "(ms)";
             // 
-            // executeallbtn
+            // savebtn
             // 
-            this.executeallbtn.BackColor = System.Drawing.Color.White;
-            this.executeallbtn.ForeColor = System.Drawing.Color.Black;
-            this.executeallbtn.Location = new System.Drawing.Point(115, 276);
-            this.executeallbtn.Name = "executeallbtn";
-            this.executeallbtn.Size = new System.Drawing.Size(88, 23);
-            this.executeallbtn.TabIndex = 11;
-            this.executeallbtn.Text = "Save";
-            this.executeallbtn.UseVisualStyleBackColor = false;
-            this.executeallbtn.Click += new System.EventHandler(this.executeallbtn_Click);
+            this.savebtn.BackColor = System.Drawing.Color.White;
+            this.savebtn.ForeColor = System.Drawing.Color.Black;
+            this.savebtn.Location = new System.Drawing.Point(115, 276);
+            this.savebtn.Name = "savebtn";
+            this.savebtn.Size = new System.Drawing.Size(88, 23);
+            this.savebtn.TabIndex = 11;
+            this.savebtn.Text = "Save";
+            this.savebtn.UseVisualStyleBackColor = false;
+            this.savebtn.Click += new System.EventHandler(this.savebtn_Click);
             // 
             // qrrbtn
             // 
@@ -411,7 +411,7 @@ namespace DralaTra
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewButtonColumn dgleditcol;
         private System.Windows.Forms.DataGridViewButtonColumn dgldeletecol;
-        private System.Windows.Forms.Button executeallbtn;
+        private System.Windows.Forms.Button savebtn;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox searchtxt;
         private System.Windows.Forms.Button searchbtn;

@@ -351,7 +351,7 @@ namespace DralaTra
         /// Checks interval and priority, then inserts or updates based on queryMode. Afterwards the
         /// form returns to idle and the grid reloads.
         /// </summary>
-        private void executeallbtn_Click(object sender, EventArgs e)
+        private void savebtn_Click(object sender, EventArgs e)
         {
             try
             {

@@ -28,7 +28,7 @@ namespace DralaTra.Tests
 
         List<string> Save()
         {
-            return Ui.Run(() => Ui.Find<Button>(form, "executeallbtn").PerformClick());
+            return Ui.Run(() => Ui.Find<Button>(form, "savebtn").PerformClick());
         }
 
         List<string> Cells(string column)
